@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace WPFTreeViewInPanelBar
+{
+    public partial class App : Application
+    {
+    }
+}
